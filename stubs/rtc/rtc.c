@@ -112,11 +112,12 @@ void n_para_jump_rel(UINT card, INT dx, INT dy, UINT p) { move_to(pos_x + dx, po
 void n_para_mark_abs(UINT card, INT x, INT y, UINT p) { move_to(x, y, pos_z, 1); }
 void n_para_mark_rel(UINT card, INT dx, INT dy, UINT p) { move_to(pos_x + dx, pos_y + dy, pos_z, 1); }
 
-/* Turns the position about the centre (x, y) by angle degrees. */
+/* Turns the position about the centre (x, y) by angle degrees, clockwise for a positive angle
+   (the card's direction, which the scanner classes negate for their callers). */
 void n_arc_abs(UINT card, INT x, INT y, double angle)
 {
     double a = angle * M_PI / 180.0, dx = pos_x - x, dy = pos_y - y;
-    move_to((INT)lround(x + dx * cos(a) - dy * sin(a)), (INT)lround(y + dx * sin(a) + dy * cos(a)), pos_z, 1);
+    move_to((INT)lround(x + dx * cos(a) + dy * sin(a)), (INT)lround(y - dx * sin(a) + dy * cos(a)), pos_z, 1);
 }
 
 void n_fly_return(UINT card, INT x, INT y) { pos_x = x; pos_y = y; }

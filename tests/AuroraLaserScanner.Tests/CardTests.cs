@@ -118,5 +118,63 @@ namespace AuroraLaserScanner.Tests
             scanner.GetEncoder(out x, out _);
             Assert.Equal(0.0, x);
         }
+
+        [Fact]
+        public void ParaMovesAndArcsReachTheCard()
+        {
+            ScannerConfig config = m_files.Config();
+            config.UseEncoderFeedbackMode = true;
+            Scanner scanner = CardFiles.Activated(config);
+
+            scanner.ParaJumpAbs(1, 0, 50);
+            scanner.ArcAbs(0, 0, 90);
+            scanner.GetXYPos(out double x, out double y);
+            Assert.Equal((0.0, 1.0), (x, y));
+
+            scanner.ParaMarkRel(2, 0.5, 50);
+            scanner.GetXYPos(out x, out y);
+            Assert.Equal((2.0, 1.5), (x, y));
+        }
+
+        [Fact]
+        public void LaserSignalAndWobbelSettingsReachTheCard()
+        {
+            Scanner scanner = CardFiles.Activated(m_files.Config(eRTCType.RTC5));
+
+            scanner.SetLaserTiming(20000, 10, 10);
+            scanner.SetStandby(20000, 1);
+            scanner.SetLaesrDelay(-5, 10);
+            scanner.SetScannerDelay(100, 100, 50);
+            scanner.SetJumpSpeed(2000);
+            scanner.SetMarkSpeed(500);
+            scanner.WriteDA(1, 50);
+            scanner.SetLaserPinOut(1);
+            scanner.LaserSignalOn();
+            scanner.LaserSignalOff();
+            scanner.EnableLaser();
+            scanner.SetWobbelMode(true, 0.1, 0.2, 100, 0);
+            scanner.SetWobbelDirection(1, 0);
+            scanner.SetWobbelVector(0.1, 0.2, 10, 50);
+
+            // Wobbel sizes are converted to unsigned bits, so a negative size is refused.
+            Assert.Throws<OverflowException>(() => scanner.SetWobbelMode(true, -0.1, 0.2, 100, 0));
+        }
+
+        [Fact]
+        public void StatusErrorsAndTimerComeFromTheCard()
+        {
+            Scanner scanner = CardFiles.Activated(m_files.Config());
+            Assert.False(scanner.GetBusyStatus());
+            Assert.Equal(0u, scanner.ReadStatus());
+
+            ScannerConfig missing = m_files.Config();
+            missing.ProgramFile = Path.Combine(m_files.Folder, "none");
+            Assert.Equal(-3000000, new Scanner("other").Activate(missing));
+            Assert.NotEqual(0u, scanner.GetLastError());
+
+            scanner.SaveAndRestartTimer();
+            double time = scanner.GetTime();
+            Assert.InRange(time, 0, 1);
+        }
     }
 }
