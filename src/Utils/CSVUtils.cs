@@ -15,18 +15,15 @@ namespace AuroraLaserScanner.Utils
         /// <param name="table">input date table.</param>
         public static void ExportToCSV(string path, DataTable table)
         {
-            // Throws when the path is shorter than four characters; only the last four are
-            // checked, so "data.CSV" gets a second extension.
-            if (!path.Substring(path.Length - 4, 4).Contains(".csv"))
+            if (!path.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
             {
                 path += ".csv";
             }
 
             try
             {
-                // Path.GetDirectoryName returns an empty string for a bare file name, so a
-                // relative name with no folder reaches CreateDirectory and fails.
-                if (!Directory.Exists(Path.GetDirectoryName(path)))
+                // The full path gives a bare file name its folder, the current one.
+                if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(path));
                 }
@@ -51,10 +48,9 @@ namespace AuroraLaserScanner.Utils
                     line = "";
                     for (int j = 0; j < table.Columns.Count; j++)
                     {
-                        // Every data row ends with a trailing comma, so it has one more field than
-                        // the header. Values are not quoted, so a comma inside a value shifts the
-                        // columns.
-                        line += table.Rows[i][j].ToString() + ",";
+                        // A value with a comma or quote is quoted, so it keeps its column.
+                        string value = table.Rows[i][j].ToString();
+                        line += (value.IndexOfAny(new[] { ',', '"' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value) + (j != table.Columns.Count - 1 ? "," : "");
                     }
                     sw.WriteLine(line);
                 }
@@ -76,14 +72,14 @@ namespace AuroraLaserScanner.Utils
         /// <param name="table"></param>
         public static void ExportToLDDFileCSV(string path, DataTable table)
         {
-            if (!path.Substring(path.Length - 4, 4).Contains(".csv"))
+            if (!path.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
             {
                 path += ".csv";
             }
 
             try
             {
-                if (!Directory.Exists(Path.GetDirectoryName(path)))
+                if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(path));
                 }
@@ -115,8 +111,9 @@ namespace AuroraLaserScanner.Utils
                     line = "";
                     for (int j = 0; j < table.Columns.Count; j++)
                     {
-                        // Same row format as ExportToCSV, with the trailing comma on every row.
-                        line += table.Rows[i][j].ToString() + ",";
+                        // Same row format as ExportToCSV.
+                        string value = table.Rows[i][j].ToString();
+                        line += (value.IndexOfAny(new[] { ',', '"' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value) + (j != table.Columns.Count - 1 ? "," : "");
                     }
                     sw.WriteLine(line);
                 }

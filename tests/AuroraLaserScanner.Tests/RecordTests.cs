@@ -43,11 +43,11 @@ namespace AuroraLaserScanner.Tests
             Assert.Equal(new[]
             {
                 "No., SampleX, SampleY, LaserON, SampleZ",
-                "1,1000,2000,0,0,",
-                "2,1500,2000,1,0,",
-                "3,1500,2250,1,0,",
-                "4,3000,3000,0,0,",
-                "5,4000,3000,1,0,",
+                "1,1000,2000,0,0",
+                "2,1500,2000,1,0",
+                "3,1500,2250,1,0",
+                "4,3000,3000,0,0",
+                "5,4000,3000,1,0",
             }, File.ReadAllLines(path + ".csv"));
         }
 
@@ -66,10 +66,21 @@ namespace AuroraLaserScanner.Tests
                 "Timebase (s): 0.000010",
                 "",
                 "Sequence ID, Weld ID, Laser State(ON:1/OFF:0), Transition Offset(s), Part X(mm), Part Y(mm), Head X(mm), Head Y(mm)",
-                "3,7,1,0,1.5,2,1.5,2,",
-                "3,7,1,0,1.5,2.25,1.5,2.25,",
-                "3,9,1,0,4,3,4,3,",
+                "3,7,1,0,1.5,2,1.5,2",
+                "3,7,1,0,1.5,2.25,1.5,2.25",
+                "3,9,1,0,4,3,4,3",
             }, File.ReadAllLines(path));
+
+            // A value with a comma or a quote is quoted in both formats, so it keeps its column.
+            var table = new System.Data.DataTable();
+            table.Columns.Add("A");
+            table.Columns.Add("B");
+            table.Rows.Add("1,5", "say \"hi\"");
+            string quoted = "\"1,5\",\"say \"\"hi\"\"\"";
+            Utils.CSVUtils.ExportToLDDFileCSV(path, table);
+            Assert.Equal(quoted, File.ReadAllLines(path)[5]);
+            Utils.CSVUtils.ExportToCSV(path, table);
+            Assert.Equal(quoted, File.ReadAllLines(path)[1]);
         }
 
         [Fact]
