@@ -73,13 +73,16 @@ namespace AuroraLaserScanner
 
         /// <summary>
         /// Order matters: the device number must be set before Open, because the subclass uses it
-        /// to pick the card. The result of Open is ignored and NO_ERROR is always returned, so a
-        /// failed open does not show up here.
+        /// to pick the card. An Open result other than 0 or 2 (shared memory) returns -3000000.
         /// </summary>
         public virtual int Initialize(ScannerConfig config)
         {
             m_deviceNo = (uint)config.ScannerId;
-            Open();
+            uint openResult = Open();
+            if (openResult != NO_ERROR && openResult != 2)
+            {
+                return -3000000;
+            }
             SetXYScaleFactor(config);
             SetConfigParameter(config);
             return NO_ERROR;

@@ -376,8 +376,8 @@ namespace AuroraLaserScanner
         {
             CommandPosX += x;
             CommandPosY += y;
-            int applyCommandPositionX = Convert.ToInt32(x * m_ScaleXYFactor);
-            int applyCommandPositionY = Convert.ToInt32(y * m_ScaleXYFactor);
+            int applyCommandPositionX = Convert.ToInt32(CommandPosX * m_ScaleXYFactor);
+            int applyCommandPositionY = Convert.ToInt32(CommandPosY * m_ScaleXYFactor);
             RTC5Wrap.n_arc_abs(m_deviceNo, applyCommandPositionX, applyCommandPositionY, (-1 * angle));
         }
 

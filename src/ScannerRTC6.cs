@@ -404,10 +404,9 @@ namespace AuroraLaserScanner
         {
             CommandPosX += x;
             CommandPosY += y;
-            // These are deltas, yet they are passed to n_arc_abs like ArcAbs, while CommandPos
-            // accumulates as relative.
-            int applyCommandPositionX = Convert.ToInt32(x * m_ScaleXYFactor);
-            int applyCommandPositionY = Convert.ToInt32(y * m_ScaleXYFactor);
+            // n_arc_abs takes the absolute centre, the current position plus the offsets.
+            int applyCommandPositionX = Convert.ToInt32(CommandPosX * m_ScaleXYFactor);
+            int applyCommandPositionY = Convert.ToInt32(CommandPosY * m_ScaleXYFactor);
             RTC6Wrap.n_arc_abs(m_deviceNo, applyCommandPositionX, applyCommandPositionY, (-1 * angle));
         }
 

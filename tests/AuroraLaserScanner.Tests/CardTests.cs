@@ -11,6 +11,11 @@ namespace AuroraLaserScanner.Tests
     {
         private readonly CardFiles m_files = new CardFiles();
 
+        private class UnopenedCard : ScannerRTC6
+        {
+            public override uint Open() => 1;
+        }
+
         public void Dispose() => m_files.Dispose();
 
         [Fact]
@@ -21,6 +26,9 @@ namespace AuroraLaserScanner.Tests
             Assert.True(scanner.IsActivated);
             Assert.Equal(0, scanner.Deactivate());
             Assert.False(scanner.IsActivated);
+
+            // A card that does not open fails Initialize.
+            Assert.Equal(-3000000, new UnopenedCard().Initialize(m_files.Config()));
         }
 
         [Theory]
@@ -134,6 +142,14 @@ namespace AuroraLaserScanner.Tests
             scanner.ParaMarkRel(2, 0.5, 50);
             scanner.GetXYPos(out x, out y);
             Assert.Equal((2.0, 1.5), (x, y));
+
+            // ArcRel's centre is an offset from the current position: (1, 0) + (-1, 0) is the origin.
+            var card = new ScannerRTC6();
+            Assert.Equal(0, card.Initialize(config));
+            card.JumpAbs(1, 0);
+            card.ArcRel(-1, 0, 90);
+            card.GetXYPos(out x, out y);
+            Assert.Equal((0.0, 1.0), (x, y));
         }
 
         [Fact]
