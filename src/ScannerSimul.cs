@@ -583,7 +583,6 @@ namespace AuroraLaserScanner
 		/// </summary>
 		public override void StartLoop()
 		{
-			RTC5Wrap.n_start_loop(m_deviceNo);
 		}
 
 		/// <summary>
