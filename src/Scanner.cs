@@ -890,9 +890,8 @@ namespace AuroraLaserScanner
                 // Zip 파일 -> gpi 파일로 확장자 변경
                 string gpiFilePath = Path.ChangeExtension(zipFilePath, ".gpi");
                 // The move happens after both using blocks close so the archive is complete on
-                // disk. File.Move throws if the .gpi already exists, and that is caught and logged
-                // below.
-                File.Move(zipFilePath, gpiFilePath);
+                // disk. An existing .gpi is overwritten, as FileMode.Create does for the zip.
+                File.Move(zipFilePath, gpiFilePath, true);
 
             }
             catch (Exception ex)
