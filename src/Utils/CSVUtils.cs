@@ -9,6 +9,15 @@ namespace AuroraLaserScanner.Utils
     class CSVUtils
     {
         /// <summary>
+        /// A value with a comma or quote is quoted, its quotes doubled, so it keeps its column.
+        /// </summary>
+        private static string Field(object cell)
+        {
+            string value = cell.ToString();
+            return value.IndexOfAny(new[] { ',', '"' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
+        }
+
+        /// <summary>
         /// export data table to csv file.
         /// </summary>
         /// <param name="path">path for saving csv file.</param>
@@ -48,9 +57,7 @@ namespace AuroraLaserScanner.Utils
                     line = "";
                     for (int j = 0; j < table.Columns.Count; j++)
                     {
-                        // A value with a comma or quote is quoted, so it keeps its column.
-                        string value = table.Rows[i][j].ToString();
-                        line += (value.IndexOfAny(new[] { ',', '"' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value) + (j != table.Columns.Count - 1 ? "," : "");
+                        line += Field(table.Rows[i][j]) + (j != table.Columns.Count - 1 ? "," : "");
                     }
                     sw.WriteLine(line);
                 }
@@ -111,9 +118,7 @@ namespace AuroraLaserScanner.Utils
                     line = "";
                     for (int j = 0; j < table.Columns.Count; j++)
                     {
-                        // Same row format as ExportToCSV.
-                        string value = table.Rows[i][j].ToString();
-                        line += (value.IndexOfAny(new[] { ',', '"' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value) + (j != table.Columns.Count - 1 ? "," : "");
+                        line += Field(table.Rows[i][j]) + (j != table.Columns.Count - 1 ? "," : "");
                     }
                     sw.WriteLine(line);
                 }
