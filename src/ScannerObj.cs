@@ -10,7 +10,7 @@ namespace AuroraLaserScanner
     /// </summary>
     public abstract class ScannerObj
     {
-        protected Logger e = new Logger("Scanner");
+        protected Logger m_Logger = new Logger("Scanner");
         public const int NO_ERROR = 0;
         public const uint PORT_COUNT = 5;
         /// <summary>
@@ -171,24 +171,24 @@ namespace AuroraLaserScanner
         /// </summary>
         public void WaitForListTaskCompleted(int timeOut, SequenceContext context = null)
         {
-            DateTime sarttimes = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             // do-while runs the timeout and stop checks at least once, even if the card is already
             // idle.
             do
             {
-                TimeSpan gapTimes = DateTime.Now.Subtract(sarttimes);
+                TimeSpan gapTimes = DateTime.Now.Subtract(startTime);
                 // timeOut * 1000 is computed in int and overflows for values above about 2147483
                 // s. A zero or negative timeout ends after the first elapsed millisecond.
                 if (gapTimes.TotalMilliseconds > timeOut * 1000)
                 {
-                    e.E("ERR_SCANNER_TIMEOUT_FOR_LIST_CMP", "WaitForListTaskCompleted");
+                    m_Logger.E("ERR_SCANNER_TIMEOUT_FOR_LIST_CMP", "WaitForListTaskCompleted");
                     return;
                 }
 
                 // A null context means the wait can only end by completion or timeout.
                 if (context != null && context.Stopped == true)
                 {
-                    e.I("SCANNER_WAIT_LIST_COMPLETE_FORCED_EXIT", "WaitForListTaskCompleted");
+                    m_Logger.I("SCANNER_WAIT_LIST_COMPLETE_FORCED_EXIT", "WaitForListTaskCompleted");
                     return;
                 }
             } while (this.GetBusyStatus());
