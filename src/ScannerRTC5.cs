@@ -145,7 +145,7 @@ namespace AuroraLaserScanner
             SetEthernetConfigLinkLoss(config.EthernetConfigLinkLoss);
             Log.D($"[RTC5ScannerUnit] Ehternet 연결 끊김 설정(Value:{config.EthernetConfigLinkLoss})");
 
-            for (uint i = 0; i < 5; i++)
+            for (uint i = 0; i < PORT_COUNT; i++)
             {
                 RTC5Wrap.n_set_port_default(m_deviceNo, i, 0);
                 Log.D($"[RTC5ScannerUnit] {i + 1}번 Port 값 초기화");

@@ -162,7 +162,7 @@ namespace AuroraLaserScanner
             Log.D($"[RTC6ScannerUnit] Ehternet 연결 끊김 설정(Value:{config.EthernetConfigLinkLoss})");
 
             // Ports 0 to 4 get a default output of 0.
-            for (uint i = 0; i < 5; i++)
+            for (uint i = 0; i < PORT_COUNT; i++)
             {
                 RTC6Wrap.n_set_port_default(m_deviceNo, i, 0);
                 Log.D($"[RTC6ScannerUnit] {i + 1}번 Port 값 초기화");
