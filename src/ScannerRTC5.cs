@@ -41,7 +41,7 @@ namespace AuroraLaserScanner
             try
             {
                 errorCode = RTC5Wrap.init_rtc5_dll();
-                if (!IsOpenUnit && errorCode != 0 && errorCode != 2)
+                if (!IsOpenUnit && errorCode != NO_ERROR && errorCode != 2)
                 {
                     RTC5Wrap.free_rtc5_dll();
                     throw new Exception(string.Format("ERR_SCANNER_FAIL_TO_OPEN_DLL_FILE;ERROR CODE:{0}",errorCode));
@@ -82,7 +82,7 @@ namespace AuroraLaserScanner
             int errorStep;
 
             errorStep = base.Initialize(config);
-            if (errorStep != 0)
+            if (errorStep != NO_ERROR)
             {
                 return errorStep;
             }
@@ -94,7 +94,7 @@ namespace AuroraLaserScanner
 
 
             errorCode = LoadProgramFile(config.ProgramFile);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 Log.E(string.Format($"ERR_SCANNER_FAIL_TO_LOAD_PROGRAM_FILE;ERROR CODE:{errorCode},FILE:{config.ProgramFile}"));
                 return -3000000;
@@ -109,7 +109,7 @@ namespace AuroraLaserScanner
 
 
             errorCode = LoadCorrectionFile(config.CorrectionFile, 1, config.Use3DMode);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 Log.E(string.Format($"ERR_SCANNER_FAIL_TO_LOAD_CORRECTION_FILE;ERROR CODE:{errorCode},FILE:{config.CorrectionFile}"));
                 return -3000000;
@@ -117,7 +117,7 @@ namespace AuroraLaserScanner
             Log.D($"[RTC5ScannerUnit] Correction 파일({ config.CorrectionFile}) 로딩");
 
             errorCode = LoadCorrectionFile(config.LaserCorrectionFile, 2, config.Use3DMode);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 Log.E(string.Format($"ERR_SCANNER_FAIL_TO_LOAD_CORRECTION_FILE;ERROR CODE:{errorCode},FILE:{config.LaserCorrectionFile}"));
                 return -3000000;
@@ -196,12 +196,12 @@ namespace AuroraLaserScanner
             while (GetBusyStatus()) ;
 
             errorCode = RTC5Wrap.n_upload_transform(m_deviceNo, config.PrimaryHeadNo, m_coordinationTransformPtr);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 throw new Exception(string.Format("ERR_SCANNER_FAIL_TO_UPLOAD_TRANSFORM;ERROR CODE:{0}", errorCode));
             }
             Log.D($"[RTC5ScannerUnit] Upload Transformation  작업 완료");
-            return 0;
+            return NO_ERROR;
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace AuroraLaserScanner
                 // A return of 2 is accepted alongside 0 as an open state. Any other code unloads
                 // the DLL and throws, unless the unit is already open.
                 errorCode = RTC6Wrap.init_rtc6_dll();
-                if (!IsOpenUnit && errorCode != 0 && errorCode != 2)
+                if (!IsOpenUnit && errorCode != NO_ERROR && errorCode != 2)
                 {
                     RTC6Wrap.free_rtc6_dll();
                     throw new Exception(string.Format("ERR_SCANNER_FAIL_TO_OPEN_DLL_FILE;ERROR CODE:{0}",errorCode));
@@ -90,7 +90,7 @@ namespace AuroraLaserScanner
 
             // A nonzero result from the base class is returned as-is, before any card access.
             errorStep = base.Initialize(config);
-            if (errorStep != 0)
+            if (errorStep != NO_ERROR)
             {
                 return errorStep;
             }
@@ -104,7 +104,7 @@ namespace AuroraLaserScanner
 
 
             errorCode = LoadProgramFile(config.ProgramFile);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 Log.E(string.Format($"ERR_SCANNER_FAIL_TO_LOAD_PROGRAM_FILE;ERROR CODE:{errorCode},FILE:{config.ProgramFile}"));
                 // Load failures return -3000000, while acquire and transform failures throw
@@ -125,7 +125,7 @@ namespace AuroraLaserScanner
             // Table 1 holds the scan correction and table 2 the laser correction. Both use 3D
             // dimension when Use3DMode is set.
             errorCode = LoadCorrectionFile(config.CorrectionFile, 1, config.Use3DMode);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 Log.E(string.Format($"ERR_SCANNER_FAIL_TO_LOAD_CORRECTION_FILE;ERROR CODE:{errorCode},FILE:{config.CorrectionFile}"));
                 return -3000000;
@@ -133,7 +133,7 @@ namespace AuroraLaserScanner
             Log.D($"[RTC6ScannerUnit] Correction 파일({ config.CorrectionFile}) 로딩");
 
             errorCode = LoadCorrectionFile(config.LaserCorrectionFile, 2, config.Use3DMode);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 Log.E(string.Format($"ERR_SCANNER_FAIL_TO_LOAD_CORRECTION_FILE;ERROR CODE:{errorCode},FILE:{config.LaserCorrectionFile}"));
                 return -3000000;
@@ -220,12 +220,12 @@ namespace AuroraLaserScanner
             // This fills m_coordinationTransformPtr, which GetXYPos and GetZPos later use to
             // convert encoder readings.
             errorCode = RTC6Wrap.n_upload_transform(m_deviceNo, config.PrimaryHeadNo, m_coordinationTransformPtr);
-            if (errorCode != 0)
+            if (errorCode != NO_ERROR)
             {
                 throw new Exception(string.Format("ERR_SCANNER_FAIL_TO_UPLOAD_TRANSFORM;ERROR CODE:{0}", errorCode));
             }
             Log.D($"[RTC6ScannerUnit] Upload Transformation  작업 완료");
-            return 0;
+            return NO_ERROR;
         }
 
         /// <summary>
