@@ -680,56 +680,48 @@ namespace AuroraLaserScanner
 
         public override void WaitForEncoderXMode(double position, eEncoderWaitThroughMode mode)
         {
-            double m_MarkingOnTheFlyEncoderResolution = 0;
-
-            m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionX;
-
-            if (m_MarkingOnTheFlyEncoderResolution == 0)
+            if (m_MarkingOnTheFlyEncoderResolutionX == 0)
             {
                 throw new DivideByZeroException("Encoder resolution value is 0");
             }
 
-            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolution);
+            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolutionX);
             RTC5Wrap.n_wait_for_encoder_mode(m_deviceNo, pos, 0, System.Convert.ToInt32(mode));
         }
 
         public override void WaitForEncoderYMode(double position, eEncoderWaitThroughMode mode)
         {
-            double m_MarkingOnTheFlyEncoderResolution = 0;
-
-            m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionY;
-
-            if (m_MarkingOnTheFlyEncoderResolution == 0)
+            if (m_MarkingOnTheFlyEncoderResolutionY == 0)
             {
                 throw new DivideByZeroException("Encoder resolution value is 0");
             }
-            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolution);
+            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolutionY);
             RTC5Wrap.n_wait_for_encoder_mode(m_deviceNo, pos, 1, System.Convert.ToInt32(mode));
         }
 
         public override void WaitForEncoderMode(double position, uint encoderNo, eEncoderWaitThroughMode mode)
         {
-            double m_MarkingOnTheFlyEncoderResolution = 0;
+            double encoderResolution = 0;
 
             if (encoderNo == 0)
             {
-                m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionX;
+                encoderResolution = m_MarkingOnTheFlyEncoderResolutionX;
             }
             else if (encoderNo == 1)
             {
-                m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionY;
+                encoderResolution = m_MarkingOnTheFlyEncoderResolutionY;
             }
             else
             {
                 throw new Exception("Encoder Number is incorrect");
             }
 
-            if (m_MarkingOnTheFlyEncoderResolution == 0)
+            if (encoderResolution == 0)
             {
                 throw new DivideByZeroException("Encoder resolution value is 0");
             }
 
-            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolution);
+            int pos = Convert.ToInt32(position * 1000.0 / encoderResolution);
             RTC5Wrap.n_wait_for_encoder_mode(m_deviceNo, pos, encoderNo, (int)mode);
         }
         /// <summary>
@@ -830,8 +822,7 @@ namespace AuroraLaserScanner
         /// <param name="encoderResolution">Encoder resolution</param>
         public override void SetFlyRotate(double encoderResolution)
         {
-            double resultScale = encoderResolution;
-            RTC5Wrap.n_set_fly_rot(m_deviceNo, resultScale);
+            RTC5Wrap.n_set_fly_rot(m_deviceNo, encoderResolution);
         }
         /// <summary>
         /// 회전축 DOF on-the-fly 위치 활성화
@@ -839,8 +830,7 @@ namespace AuroraLaserScanner
         /// <param name="encoderResolution">Encoder resolution</param> 
         public override void SetFlyRotatePos(double encoderResolution)
         {
-            double resultScale = encoderResolution;
-            RTC5Wrap.n_set_fly_rot_pos(m_deviceNo, resultScale);
+            RTC5Wrap.n_set_fly_rot_pos(m_deviceNo, encoderResolution);
         }
 
         /// <summary>
@@ -1262,11 +1252,9 @@ namespace AuroraLaserScanner
                 pulseInterval = (uint)(period * 100.0);
             }
 
-            uint numberOfPulses = pulses;
-
             uint powerValueResult = (uint)(powerValue*40.95);
 
-            RTC5Wrap.n_para_laser_on_pulses_list(m_deviceNo, pulseInterval, numberOfPulses, powerValueResult);
+            RTC5Wrap.n_para_laser_on_pulses_list(m_deviceNo, pulseInterval, pulses, powerValueResult);
         }
 
         /// <summary>
@@ -1456,8 +1444,7 @@ namespace AuroraLaserScanner
 
             uint resultTranv = Convert.ToUInt32(transversal * m_ScaleXYFactor);
             uint resultLongi = Convert.ToUInt32(longitudinal * m_ScaleXYFactor);
-            int resultShape = shape;
-            RTC5Wrap.n_set_wobbel_mode(m_deviceNo, resultTranv, resultLongi, frequency, resultShape);
+            RTC5Wrap.n_set_wobbel_mode(m_deviceNo, resultTranv, resultLongi, frequency, shape);
         }
         /// <summary>
         /// Wobbel의 방향 설정

@@ -730,58 +730,50 @@ namespace AuroraLaserScanner
 
         public override void WaitForEncoderXMode(double position, eEncoderWaitThroughMode mode)
         {
-            double m_MarkingOnTheFlyEncoderResolution = 0;
-
-            m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionX;
-
-            if (m_MarkingOnTheFlyEncoderResolution == 0)
+            if (m_MarkingOnTheFlyEncoderResolutionX == 0)
             {
                 throw new DivideByZeroException("Encoder resolution value is 0");
             }
 
-            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolution);
+            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolutionX);
             RTC6Wrap.n_wait_for_encoder_mode(m_deviceNo, pos, 0, System.Convert.ToInt32(mode));
         }
 
         public override void WaitForEncoderYMode(double position, eEncoderWaitThroughMode mode)
         {
-            double m_MarkingOnTheFlyEncoderResolution = 0;
-
-            m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionY;
-
-            if (m_MarkingOnTheFlyEncoderResolution == 0)
+            if (m_MarkingOnTheFlyEncoderResolutionY == 0)
             {
                 throw new DivideByZeroException("Encoder resolution value is 0");
             }
-            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolution);
+            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolutionY);
             RTC6Wrap.n_wait_for_encoder_mode(m_deviceNo, pos, 1, System.Convert.ToInt32(mode));
         }
 
         public override void WaitForEncoderMode(double position, uint encoderNo, eEncoderWaitThroughMode mode)
         {
-            double m_MarkingOnTheFlyEncoderResolution = 0;
+            double encoderResolution = 0;
 
             // Only encoder 0 (X) and encoder 1 (Y) are accepted. encoderNo is passed straight to
             // the card as the axis index.
             if (encoderNo == 0)
             {
-                m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionX;
+                encoderResolution = m_MarkingOnTheFlyEncoderResolutionX;
             }
             else if (encoderNo == 1)
             {
-                m_MarkingOnTheFlyEncoderResolution = m_MarkingOnTheFlyEncoderResolutionY;
+                encoderResolution = m_MarkingOnTheFlyEncoderResolutionY;
             }
             else
             {
                 throw new Exception("Encoder Number is incorrect");
             }
 
-            if (m_MarkingOnTheFlyEncoderResolution == 0)
+            if (encoderResolution == 0)
             {
                 throw new DivideByZeroException("Encoder resolution value is 0");
             }
 
-            int pos = Convert.ToInt32(position * 1000.0 / m_MarkingOnTheFlyEncoderResolution);
+            int pos = Convert.ToInt32(position * 1000.0 / encoderResolution);
             RTC6Wrap.n_wait_for_encoder_mode(m_deviceNo, pos, encoderNo, (int)mode);
         }
         /// <summary>
@@ -890,8 +882,7 @@ namespace AuroraLaserScanner
         public override void SetFlyRotate(double encoderResolution)
         {
             // The resolution is passed through unscaled, unlike the X/Y fly setters.
-            double resultScale = encoderResolution;
-            RTC6Wrap.n_set_fly_rot(m_deviceNo, resultScale);
+            RTC6Wrap.n_set_fly_rot(m_deviceNo, encoderResolution);
         }
         /// <summary>
         /// 회전축 DOF on-the-fly 위치 활성화
@@ -899,8 +890,7 @@ namespace AuroraLaserScanner
         /// <param name="encoderResolution">Encoder resolution</param> 
         public override void SetFlyRotatePos(double encoderResolution)
         {
-            double resultScale = encoderResolution;
-            RTC6Wrap.n_set_fly_rot_pos(m_deviceNo, resultScale);
+            RTC6Wrap.n_set_fly_rot_pos(m_deviceNo, encoderResolution);
         }
 
         /// <summary>
@@ -1345,13 +1335,11 @@ namespace AuroraLaserScanner
                 pulseInterval = (uint)(period * 100.0);
             }
 
-            uint numberOfPulses = pulses;
-
             // Power percent is mapped onto 0–4095 and truncated, so 100 % gives 4095 and 25 %
             // gives 1023.
             uint powerValueResult = (uint)(powerValue*40.95);
 
-            RTC6Wrap.n_para_laser_on_pulses_list(m_deviceNo, pulseInterval, numberOfPulses, powerValueResult);
+            RTC6Wrap.n_para_laser_on_pulses_list(m_deviceNo, pulseInterval, pulses, powerValueResult);
         }
 
         /// <summary>
@@ -1548,8 +1536,7 @@ namespace AuroraLaserScanner
             // The amplitudes are converted to bits. Convert.ToUInt32 throws on negative sizes.
             uint resultTranv = Convert.ToUInt32(transversal * m_ScaleXYFactor);
             uint resultLongi = Convert.ToUInt32(longitudinal * m_ScaleXYFactor);
-            int resultShape = shape;
-            RTC6Wrap.n_set_wobbel_mode(m_deviceNo, resultTranv, resultLongi, frequency, resultShape);
+            RTC6Wrap.n_set_wobbel_mode(m_deviceNo, resultTranv, resultLongi, frequency, shape);
         }
         /// <summary>
         /// Wobbel의 방향 설정
