@@ -519,8 +519,8 @@ namespace AuroraLaserScanner
             {
                 if (m_MarkingOnTheFlyEncoderResolutionRotate != 0)
                 {
-                    encoderX = (double)(xCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                    encoderY = (double)(yCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
+                    encoderX = xCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                    encoderY = yCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
                 }
                 else
                 {
@@ -593,10 +593,10 @@ namespace AuroraLaserScanner
 
             if (rotateMode == true)
             {
-                encoder0_0 = (double)(startX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                encoder1_0 = (double)(startY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                encoder0_1 = (double)(endX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                encoder1_1 = (double)(endY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
+                encoder0_0 = startX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                encoder1_0 = startY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                encoder0_1 = endX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                encoder1_1 = endY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
             }
         }
 
@@ -841,7 +841,7 @@ namespace AuroraLaserScanner
         public override void ActivateFlyXY(double encoderResolutionX, double encoderResolutionY)
         {
             double resultScaleX = encoderResolutionX * m_ScaleXYFactor / 1000.0;
-            double resultSacleY = encoderResolutionY * m_ScaleXYFactor / 1000.0;
+            double resultScaleY = encoderResolutionY * m_ScaleXYFactor / 1000.0;
 
             if (resultScaleX != 0)
             {
@@ -852,16 +852,16 @@ namespace AuroraLaserScanner
 
             }
 
-            if (resultSacleY != 0)
+            if (resultScaleY != 0)
             {
-                if (Math.Abs(resultSacleY) < 0.00390625 || Math.Abs(resultSacleY) > 16000)
+                if (Math.Abs(resultScaleY) < 0.00390625 || Math.Abs(resultScaleY) > 16000)
                 {
                     throw new ArgumentOutOfRangeException("encoderResolution");
                 }
 
             }
 
-            RTC5Wrap.n_activate_fly_xy(m_deviceNo, resultScaleX, resultSacleY);
+            RTC5Wrap.n_activate_fly_xy(m_deviceNo, resultScaleX, resultScaleY);
         }
 
         public override void ActivateFly1Axis(int axis, int mode, double scale, int offset)
@@ -1142,8 +1142,8 @@ namespace AuroraLaserScanner
         /// <param name="width">억제 펄스 길이(us)</param>
         public override void SetFirstPulseKiller(uint width)
         {
-            uint reault_width = width * 64;
-            RTC5Wrap.n_set_firstpulse_killer(m_deviceNo, reault_width);
+            uint resultWidth = width * 64;
+            RTC5Wrap.n_set_firstpulse_killer(m_deviceNo, resultWidth);
         }
 
         /// <summary>
@@ -1478,7 +1478,7 @@ namespace AuroraLaserScanner
             uint tempPin2 = (uint)pin2;
             uint tempPin1 = (uint)pin1;
             uint tempPin9 = (uint)pin9;
-            result_pin = (uint)(tempPin9 << 4 | tempPin1 << 2 | tempPin2);
+            result_pin = tempPin9 << 4 | tempPin1 << 2 | tempPin2;
             RTC5Wrap.n_config_laser_signals(m_deviceNo, result_pin);
         }
         /// <summary>

@@ -563,8 +563,8 @@ namespace AuroraLaserScanner
             {
                 if (m_MarkingOnTheFlyEncoderResolutionRotate != 0)
                 {
-                    encoderX = (double)(xCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                    encoderY = (double)(yCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
+                    encoderX = xCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                    encoderY = yCounter * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
                 }
                 else
                 {
@@ -639,10 +639,10 @@ namespace AuroraLaserScanner
             // dividing.
             if (rotateMode == true)
             {
-                encoder0_0 = (double)(startX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                encoder1_0 = (double)(startY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                encoder0_1 = (double)(endX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
-                encoder1_1 = (double)(endY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate);
+                encoder0_0 = startX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                encoder1_0 = startY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                encoder0_1 = endX * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
+                encoder1_1 = endY * 360f / m_MarkingOnTheFlyEncoderResolutionRotate;
             }
         }
 
@@ -903,7 +903,7 @@ namespace AuroraLaserScanner
             // This uses the same µm to bits-per-count conversion as SetFlyX. Each axis is
             // range-checked separately, and a 0 scale on either axis is not checked.
             double resultScaleX = encoderResolutionX * m_ScaleXYFactor / 1000.0;
-            double resultSacleY = encoderResolutionY * m_ScaleXYFactor / 1000.0;
+            double resultScaleY = encoderResolutionY * m_ScaleXYFactor / 1000.0;
 
             if (resultScaleX != 0)
             {
@@ -914,16 +914,16 @@ namespace AuroraLaserScanner
 
             }
 
-            if (resultSacleY != 0)
+            if (resultScaleY != 0)
             {
-                if (Math.Abs(resultSacleY) < 0.00390625 || Math.Abs(resultSacleY) > 16000)
+                if (Math.Abs(resultScaleY) < 0.00390625 || Math.Abs(resultScaleY) > 16000)
                 {
                     throw new ArgumentOutOfRangeException("encoderResolution");
                 }
 
             }
 
-            RTC6Wrap.n_activate_fly_xy(m_deviceNo, resultScaleX, resultSacleY);
+            RTC6Wrap.n_activate_fly_xy(m_deviceNo, resultScaleX, resultScaleY);
         }
 
         public override void ActivateFly1Axis(int axis, int mode, double scale, int offset)
@@ -1220,8 +1220,8 @@ namespace AuroraLaserScanner
         public override void SetFirstPulseKiller(uint width)
         {
             // The killer length is sent in 1/64 µs units, so 5 µs becomes 320.
-            uint reault_width = width * 64;
-            RTC6Wrap.n_set_firstpulse_killer(m_deviceNo, reault_width);
+            uint resultWidth = width * 64;
+            RTC6Wrap.n_set_firstpulse_killer(m_deviceNo, resultWidth);
         }
 
         /// <summary>
@@ -1573,7 +1573,7 @@ namespace AuroraLaserScanner
             // This packs three 2-bit fields: pin2 in bits 0–1, pin1 in bits 2–3 and pin9 in bits
             // 4–5. For pin2 = 1, pin1 = 2 and pin9 = 1 the result is 0x19. Enum values above 3
             // would bleed into the neighbouring field.
-            result_pin = (uint)(tempPin9 << 4 | tempPin1 << 2 | tempPin2);
+            result_pin = tempPin9 << 4 | tempPin1 << 2 | tempPin2;
             RTC6Wrap.n_config_laser_signals(m_deviceNo, result_pin);
         }
         /// <summary>
