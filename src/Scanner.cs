@@ -765,8 +765,7 @@ namespace AuroraLaserScanner
             {
                 DataRow dataRow = dataTable.NewRow();
 
-                int firstDataCount = dataTable.Rows.Count;
-                dataRow.ItemArray = new object[] { firstDataCount + 1, data[i], data2[i], data3[i], data4[i] };
+                dataRow.ItemArray = new object[] { dataTable.Rows.Count + 1, data[i], data2[i], data3[i], data4[i] };
 
                 dataTable.Rows.Add(dataRow);
             }
@@ -856,8 +855,7 @@ namespace AuroraLaserScanner
             {
                 DataRow dataRow = dataTable.NewRow();
 
-                int firstDataCount = dataTable.Rows.Count;
-                dataRow.ItemArray = new object[] { firstDataCount + 1, data[i], data2[i], data3[i], data4[i] };
+                dataRow.ItemArray = new object[] { dataTable.Rows.Count + 1, data[i], data2[i], data3[i], data4[i] };
 
                 dataTable.Rows.Add(dataRow);
             }
